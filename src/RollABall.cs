@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Has only an empty Main, so the component does nothing.
+/// </summary>
+[Serializable]
+public class RollABall : MonoBehaviour
+{
+    public void Main() { }
+}

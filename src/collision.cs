@@ -33,8 +33,8 @@ public class collision : MonoBehaviour
     {
         PlayerPrefs.SetInt("This_Score", UpdaterScript.score);
         // GetInt returns 0 when the key is missing, so the first positive score becomes the best.
-        if (UpdaterScript.score > PlayerPrefs.GetInt("Lion_Score"))
-            PlayerPrefs.SetInt("Lion_Score", UpdaterScript.score);
+        if (UpdaterScript.score > PlayerPrefs.GetInt("High_Score"))
+            PlayerPrefs.SetInt("High_Score", UpdaterScript.score);
         UpdaterScript.score = 0;
         myFirstPersonController.forwardSpeed = myFirstPersonController.forwardSpeedBackup;
         Application.LoadLevel("GameOver");

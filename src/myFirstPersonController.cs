@@ -11,4 +11,9 @@ public class myFirstPersonController : MonoBehaviour {
 		// each start.
 		myFirstPersonController.forwardSpeed = myFirstPersonController.forwardSpeedBackup;
 	}
+	
+	// Moves the runner forward while a run is going.
+	public virtual void  Update (){
+		if (PONMenu.first && PONMenu.playing) transform.Translate(Vector3.forward * Time.deltaTime * myFirstPersonController.forwardSpeed);
+	}
 }

@@ -29,13 +29,13 @@ public class terrainCollider : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Score and speed are static, so they are reset before the GameOver scene loads. "Lion_Score"
+	/// Score and speed are static, so they are reset before the GameOver scene loads. "High_Score"
 	/// keeps the larger score, and reads 0 when unset.
 	/// </summary>
 	public virtual void  gameOver (){
 		//save score
 		PlayerPrefs.SetInt("This_Score", UpdaterScript.score);
-		if(UpdaterScript.score>PlayerPrefs.GetInt("Lion_Score")) PlayerPrefs.SetInt("Lion_Score", UpdaterScript.score);
+		if(UpdaterScript.score>PlayerPrefs.GetInt("High_Score")) PlayerPrefs.SetInt("High_Score", UpdaterScript.score);
 		UpdaterScript.score=0;
 		
 		myFirstPersonController.forwardSpeed=myFirstPersonController.forwardSpeedBackup;

@@ -96,7 +96,7 @@ public static class Levels
 		GameObject terrain = Make("Terrain", null, -250, 0, 0);
 		terrain.AddComponent<Killer>();
 		GameObject start = Make("TerrainStart", terrain.transform, 250, 0, 0);
-		Box(start, 12, 2, 2);
+		Box(start, 12, 0.9f, 2);
 		start.AddComponent<TerrainGeneration>().terrain1 = terrain.transform;
 		GameObject ground = Make("Ground", terrain.transform, 250, -1, 495);
 		Box(ground, 12, 1, 1010);
@@ -107,7 +107,7 @@ public static class Levels
 		endless.terrain1 = terrain.transform;
 		endless.cam = camera;
 		GameObject end = Make("TerrainEnd", terrain.transform, 250, 0, 1000);
-		Box(end, 12, 2, 2);
+		Box(end, 12, 0.9f, 2);
 		end.AddComponent<KillTerrain>();
 
 		// Scenery beside the track.

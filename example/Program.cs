@@ -15,7 +15,6 @@ public static class Program
 	{
 		Levels.Register();
 		Engine.Open(args.Length > 0 ? args[0] : "Menu");
-		Wait(1);
 		string line;
 		while (!Application.quitRequested && (line = Console.ReadLine()) != null) {
 			if (line.Trim() == "quit") break;

@@ -34,7 +34,8 @@ namespace UnityEngine
 
 		internal static void RequestLevel(string level) { requestedLevel = level; }
 
-		/// <summary>Destroys every object of the current level and builds the named one. Statics stay.</summary>
+		/// <summary>Destroys every object of the current level and builds and wakes the named one.
+		/// Statics stay.</summary>
 		public static void Open(string level)
 		{
 			foreach (GameObject g in objects) MarkDestroyed(g);
@@ -46,6 +47,7 @@ namespace UnityEngine
 			Level = level;
 			Console.WriteLine("level: " + level);
 			levels[level]();
+			Wake();
 		}
 
 		/// <summary>Runs one frame that lasts the given seconds of real time.</summary>
@@ -54,15 +56,7 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
-			var fresh = Behaviours().Where(b => !b.awoken).ToList();
-			foreach (MonoBehaviour b in fresh) {
-				b.awoken = true;
-				Send(b, "Awake");
-			}
-			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled && !b.started).ToList()) {
-				b.started = true;
-				Send(b, "Start");
-			}
+			Wake();
 			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled && b.started).ToList())
 				if (Live(b)) Send(b, "Update");
 			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled && b.started).ToList())
@@ -73,6 +67,19 @@ namespace UnityEngine
 			DestroyDue();
 			Input.Clear();
 			if (requestedLevel != null) Open(requestedLevel);
+		}
+
+		/// <summary>New active behaviours get Awake, then the enabled ones Start, once each.</summary>
+		static void Wake()
+		{
+			foreach (MonoBehaviour b in Behaviours().Where(b => !b.awoken).ToList()) {
+				b.awoken = true;
+				Send(b, "Awake");
+			}
+			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled && !b.started).ToList()) {
+				b.started = true;
+				Send(b, "Start");
+			}
 		}
 
 		static bool Live(Component c) { return !c.destroyed && c.gameObject.activeInHierarchy; }

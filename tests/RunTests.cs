@@ -172,7 +172,7 @@ public class RunTests
 		Program.Wait(60);
 		GameObject car = Engine.Objects.Last(g => g.name == "PFB-Vehicle");
 		car.transform.position = new Vector3(2, 0, Play.At.z - 11);
-		GameObject dog = Play.Spawn(Play.Spawner.BuildDog, -16);
+		GameObject dog = Play.Spawn(Play.Spawner.BuildDog, -20);
 		GameObject rock = Play.Spawn(Play.Spawner.BuildRock, -11, 3.5f);
 		Program.Wait(1);
 		Assert.DoesNotContain(car, Engine.Objects);

@@ -37,11 +37,5 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static float parseFloat(float value) { return value; }
-
-		public static float parseFloat(string value)
-		{
-			float result;
-			return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : float.NaN;
-		}
 	}
 }

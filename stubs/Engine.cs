@@ -187,7 +187,7 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1;
 	}
 
-	public enum RuntimePlatform { WindowsPlayer, OSXPlayer, LinuxPlayer, Android, IPhonePlayer }
+	public enum RuntimePlatform { Android }
 
 	public static class Application
 	{

@@ -13,7 +13,7 @@ namespace UnityEngine
 		public Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
 
-		public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+		public Transform parent { get { return parentTransform; } }
 
 		/// <summary>Moves this transform under another, keeping its place in the world.</summary>
 		public void SetParent(Transform newParent)

@@ -43,8 +43,6 @@ public static class Program
 		for (int i = 0; i < frames && !Application.quitRequested; i++) Engine.Frame(FrameTime);
 	}
 
-	static GameObject Active(string name) { return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
-
 	static void Touches(Vector2 position, params TouchPhase[] phases)
 	{
 		foreach (TouchPhase phase in phases) {
@@ -56,7 +54,7 @@ public static class Program
 	/// <summary>One finger on the object's screen point: Began for a frame, then Ended for a frame.</summary>
 	public static void Tap(string name)
 	{
-		GameObject target = Active(name);
+		GameObject target = GameObject.Find(name);
 		if (target == null) Console.WriteLine("nothing to tap: " + name);
 		else Touches(target.transform.position, TouchPhase.Began, TouchPhase.Ended);
 	}
@@ -81,7 +79,7 @@ public static class Program
 	/// <summary>Invokes the button on the active object, then runs a frame.</summary>
 	public static void Click(string name)
 	{
-		GameObject target = Active(name);
+		GameObject target = GameObject.Find(name);
 		Button button = target == null ? null : target.GetComponent<Button>();
 		if (button == null) {
 			Console.WriteLine("nothing to click: " + name);

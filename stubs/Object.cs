@@ -173,9 +173,7 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		bool on = true;
-
-		public bool enabled { get { return on; } set { on = value; } }
+		public bool enabled { get; set; } = true;
 	}
 
 	public class Coroutine

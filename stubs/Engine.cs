@@ -219,22 +219,4 @@ namespace UnityEngine
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
 	}
-
-	/// <summary>Kept in memory for the life of the process.</summary>
-	public static class PlayerPrefs
-	{
-		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
-
-		public static int GetInt(string key) { return GetInt(key, 0); }
-
-		public static int GetInt(string key, int defaultValue)
-		{
-			int value;
-			return ints.TryGetValue(key, out value) ? value : defaultValue;
-		}
-
-		public static void SetInt(string key, int value) { ints[key] = value; }
-
-		public static void DeleteAll() { ints.Clear(); }
-	}
 }

@@ -48,7 +48,7 @@ namespace UnityEngine
 
 		public static void DeleteAll()
 		{
-			Ints.Clear();
+			ints = new Dictionary<string, int>();
 			Save();
 		}
 

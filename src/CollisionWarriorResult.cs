@@ -11,10 +11,9 @@ public class CollisionWarriorResult : MonoBehaviour
 	public GameObject iRadar;
 	public GameObject LionContainer;
 	/// <summary>
-	/// Static, so it is shared by every instance, and any instance's Start resets it for all of
-	/// them.
+	/// Each warrior's own flag, cleared in its Start.
 	/// </summary>
-	public static bool killed;
+	public bool killed;
 
 	// Use this for initialization
 	public virtual void Start()

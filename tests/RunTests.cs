@@ -111,6 +111,16 @@ public class RunTests
 			Assert.Equal(stopped, Play.At.z);
 			Assert.True(Play.Named("GameOver").activeInHierarchy, thing);
 		}
+
+		// Killing one warrior leaves the next one deadly.
+		Play.Run();
+		GameObject knight = Meet("RoyalKnight", 5);
+		var second = (GameObject)Object.Instantiate(knight, knight.transform.position + new Vector3(0, 0, 80), Quaternion.identity);
+		Program.Swipe("down");
+		Program.Wait(40);
+		Program.Swipe("up");
+		Assert.True(Play.Until(() => !PONMenu.playing, 400));
+		Assert.True(Play.At.z < second.transform.position.z);
 	}
 
 	[Fact]

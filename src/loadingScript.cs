@@ -21,7 +21,7 @@ public class loadingScript : MonoBehaviour {
 		
 		else {
 			// Progress runs from 0 to 1, so 0.42 is shown as 42.
-			percentageLoaded = Application.GetStreamProgressForLevel("Game") * 100;
+			percentageLoaded = Application.GetStreamProgressForLevel("first") * 100;
 			Debug.Log(percentageLoaded.ToString());
 			loadingUI.text = percentageLoaded.ToString();
 		}

@@ -115,7 +115,7 @@ public class RunTests
 		// Killing one warrior leaves the next one deadly.
 		Play.Run();
 		GameObject knight = Meet("RoyalKnight", 5);
-		var second = (GameObject)Object.Instantiate(knight, knight.transform.position + new Vector3(0, 0, 80), Quaternion.identity);
+		GameObject second = Play.Spawn(knight.transform, 85);
 		Program.Swipe("down");
 		Program.Wait(40);
 		Program.Swipe("up");

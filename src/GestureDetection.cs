@@ -45,11 +45,9 @@ public class GestureDetection : MonoBehaviour
 	{
 		// The search includes this object itself and every child, at any depth.
 		Component[] components = gameObject.GetComponentsInChildren(typeof(Transform));
-		IEnumerator enumerator = ((IEnumerable)components).GetEnumerator();
-		while (enumerator.MoveNext()) {
-			Transform transform = (Transform)RuntimeServices.Coerce(enumerator.Current, typeof(Transform));
-			if (transform.name == "Lion_Run") {
-				((Animation)transform.transform.GetComponent(typeof(Animation))).Play("Idle");
+		foreach (Transform child in components) {
+			if (child.name == "Lion_Run") {
+				((Animation)child.GetComponent(typeof(Animation))).Play("Idle");
 			}
 		}
 	}
@@ -110,14 +108,12 @@ public class GestureDetection : MonoBehaviour
 	public virtual void Update()
 	{
 		Touch touch;
-		TouchPhase touchPhase;
-		float num;
-		float single;
+		float movedDistance;
+		float endedDistance;
 		if (Input.touchCount > 0) {
 			if (PONMenu.playing) {
 				touch = Input.touches[0];
-				touchPhase = touch.phase;
-				switch (touchPhase) {
+				switch (touch.phase) {
 				case TouchPhase.Began: {
 						this.moving = false;
 						this.startPos = touch.position;
@@ -127,32 +123,32 @@ public class GestureDetection : MonoBehaviour
 						break;
 					}
 				case TouchPhase.Moved: {
-						num = (touch.position - this.startPos).magnitude;
+						movedDistance = (touch.position - this.startPos).magnitude;
 						// inside limits Moved to one gesture per touch, even if the finger keeps
 						// moving.
-						if (!((double)num <= (double)this.minSwipeDistance) && !this.inside) {
+						if (!(movedDistance <= this.minSwipeDistance) && !this.inside) {
 							this.xdisp = Mathf.Abs(touch.position.x - this.startPos.x);
 							this.ydisp = Mathf.Abs(touch.position.y - this.startPos.y);
 							this.inside = true;
 							// A pure diagonal, where xdisp equals ydisp, counts as vertical.
-							if ((double)this.xdisp <= (double)this.ydisp && !this.invalid) {
+							if (this.xdisp <= this.ydisp && !this.invalid) {
 								// Mathf.Sign returns 1 for zero, so "<= 0" means a strictly
 								// downward move, which is an attack.
-								if ((double)Mathf.Sign(touch.position.y - this.startPos.y) <= 0) {
+								if (Mathf.Sign(touch.position.y - this.startPos.y) <= 0) {
 									down();
 								} else {
 									up();
 								}
 							}
-							if ((double)this.xdisp > (double)this.ydisp && !this.invalid) {
-								if ((double)Mathf.Sign(touch.position.x - this.startPos.x) < 0) {
+							if (this.xdisp > this.ydisp && !this.invalid) {
+								if (Mathf.Sign(touch.position.x - this.startPos.x) < 0) {
 									// Lanes are 3.5 apart: from x = 0 one swipe reaches ±3.5, past
 									// both limits, so no further step that way.
-									if (((MonoBehaviour)this).transform.position.x > -2) {
+									if (transform.position.x > -2) {
 										left();
 									}
-								} else if ((double)Mathf.Sign(touch.position.x - this.startPos.x) > 0) {
-									if (((MonoBehaviour)this).transform.position.x < 2) {
+								} else if (Mathf.Sign(touch.position.x - this.startPos.x) > 0) {
+									if (transform.position.x < 2) {
 										right();
 									}
 								}
@@ -169,29 +165,29 @@ public class GestureDetection : MonoBehaviour
 		                if (this.invalid) {
 		                    break;
 		                }
-		                single = (touch.position - this.startPos).magnitude;
-		                if ((double)single <= (double)this.minSwipeDistance1) {
+		                endedDistance = (touch.position - this.startPos).magnitude;
+		                if (endedDistance <= this.minSwipeDistance1) {
 		                    break;
 		                }
 		                this.inside = true;
 		                this.xdisp1 = Mathf.Abs(touch.position.x - this.startPos.x);
 		                this.ydisp1 = Mathf.Abs(touch.position.y - this.startPos.y);
-		                if ((double)this.xdisp1 <= (double)this.ydisp1 && !this.invalid) {
-		                    if ((double)Mathf.Sign(touch.position.y - this.startPos.y) <= 0) {
+		                if (this.xdisp1 <= this.ydisp1 && !this.invalid) {
+		                    if (Mathf.Sign(touch.position.y - this.startPos.y) <= 0) {
 		                        down();
 		                    } else {
 		                        up();
 		                    }
 		                } else {
-		                    if ((double)this.xdisp1 > (double)this.ydisp1 && !this.invalid) {
-		                        if ((double)Mathf.Sign(touch.position.x - this.startPos.x) < 0) {
+		                    if (this.xdisp1 > this.ydisp1 && !this.invalid) {
+		                        if (Mathf.Sign(touch.position.x - this.startPos.x) < 0) {
 		                            // The limits here are ±1.5 rather than ±2. From lanes at 0 and
 		                            // ±3.5 both allow the same steps.
-		                            if (((MonoBehaviour)this).transform.position.x > -1.5f) {
+		                            if (transform.position.x > -1.5f) {
 		                                left();
 		                            }
-		                        } else if ((double)Mathf.Sign(touch.position.x - this.startPos.x) > 0) {
-		                            if (((MonoBehaviour)this).transform.position.x < 1.5f) {
+		                        } else if (Mathf.Sign(touch.position.x - this.startPos.x) > 0) {
+		                            if (transform.position.x < 1.5f) {
 		                                right();
 		                            }
 		                        }
@@ -210,7 +206,7 @@ public class GestureDetection : MonoBehaviour
 			}
 		}
 		// Recorded every frame, even when there is no touch or no run.
-		this.previousHeight = ((MonoBehaviour)this).transform.position.y;
+		this.previousHeight = transform.position.y;
 	}
 
 	/// <summary>

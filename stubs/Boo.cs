@@ -16,12 +16,6 @@ namespace Boo.Lang.Runtime
 
 		static string Text(object value) { return Convert.ToString(value, CultureInfo.InvariantCulture); }
 
-		public static object Coerce(object value, Type toType)
-		{
-			if (value == null || toType.IsInstanceOfType(value)) return value;
-			return Convert.ChangeType(value, toType, CultureInfo.InvariantCulture);
-		}
-
 		public static bool ToBool(object value)
 		{
 			if (value == null) return false;

@@ -22,26 +22,19 @@ public class bounce : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (itemBounceUp == flag)
+        if (itemBounceUp)
         {
             // The step is per frame, not scaled by deltaTime, so bounce height depends on frame
             // rate.
-            float num = transform.position.y + bouncespeed;
-            Vector3 vector3 = transform.position;
-            float fvec;
-            vector3.y = fvec = num;
-            Vector3 fpos;
-            transform.position = fpos = vector3;
+            Vector3 position = transform.position;
+            position.y += bouncespeed;
+            transform.position = position;
         }
         else if (!itemBounceUp)
         {
-            float num = transform.position.y - bouncespeed;
-            Vector3 vector2 = transform.position;
-            float fvec;
-            vector2.y = fvec = num;
-            Vector3 fpos;
-            transform.position = fpos = vector2;
+            Vector3 position = transform.position;
+            position.y -= bouncespeed;
+            transform.position = position;
         }
     }
 

@@ -60,8 +60,6 @@ public class UpdaterScript : MonoBehaviour
     public int randvar;
     public virtual void Start()
     {
-        // adder 2.5 truncates to omul = 2 in the cast below.
-        float adder = 2.5f;
         carSpeed = 5;
         first = false;
         gap = 40;
@@ -77,7 +75,7 @@ public class UpdaterScript : MonoBehaviour
         lionstart = 400;
         runstart = 800;
         assassinstart = 1200;
-        omul = (int) adder;
+        omul = 2;
         bridgemux = 1.8f;
         randvar = 90;
         groundheight = 0;
@@ -86,7 +84,6 @@ public class UpdaterScript : MonoBehaviour
 
     public virtual void Update()
     {
-        float addLane = 2.5f;
         // Lane from x: above 3 is the right lane (2), below -3 the left lane (0), anything else
         // the middle (1). Items spawn at x ±3.5 or 0.
         if (!(transform.position.x <= 3f))
@@ -132,61 +129,58 @@ public class UpdaterScript : MonoBehaviour
                         bridgemux = randvar < 60 ? 2 : 1f;
                     // Only the side lanes (0 and 2) get an item here; the middle lane gets nothing
                     // from this block.
-                    int v = xposcount;
-                    if (v == 0)
+                    if (xposcount == 0)
                     {
-                        int value = item;
-                        if (value == 0)
+                        if (item == 0)
                             UnityEngine.Object.Instantiate(BuildTrap,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.identity);
-                        else if (value == 1)
+                        else if (item == 1)
                             UnityEngine.Object.Instantiate(BuildBarricadeleft,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.identity);
-                        else if (value == 2)
+                        else if (item == 2)
                             UnityEngine.Object.Instantiate(BuildRock,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.identity);
-                        else if (value == 3)
+                        else if (item == 3)
                             UnityEngine.Object.Instantiate(BuildLyconCoin,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.Euler(0, 180, 0));
-                        else if (value == 4)
+                        else if (item == 4)
                             UnityEngine.Object.Instantiate(BuildCoin,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.identity);
-                        else if (value == 5)
+                        else if (item == 5)
                             UnityEngine.Object.Instantiate(BuildTree,
                                 new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                 Quaternion.identity);
                     }
                     else
                     {
-                        if (v == 2)
+                        if (xposcount == 2)
                         {
-                            int value1 = item;
-                            if (value1 == 0)
+                            if (item == 0)
                                 UnityEngine.Object.Instantiate(BuildTrap,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.identity);
-                            else if (value1 == 1)
+                            else if (item == 1)
                                 UnityEngine.Object.Instantiate(BuildBarricadeRight,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.identity);
-                            else if (value1 == 2)
+                            else if (item == 2)
                                 UnityEngine.Object.Instantiate(BuildRock,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.identity);
-                            else if (value1 == 3)
+                            else if (item == 3)
                                 UnityEngine.Object.Instantiate(BuildLyconCoin,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.Euler(0, 180, 0));
-                            else if (value1 == 4)
+                            else if (item == 4)
                                 UnityEngine.Object.Instantiate(BuildCoin,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.identity);
-                            else if (value1 == 5)
+                            else if (item == 5)
                                 UnityEngine.Object.Instantiate(BuildTree,
                                     new Vector3(xpos, planeheight, transform.position.z + gap * omul),
                                     Quaternion.identity);
@@ -232,14 +226,13 @@ public class UpdaterScript : MonoBehaviour
                                     (rand < 160 ? 6 : 7))));
                         }
 
-                        // carSpeed is set to 5 in Start and not changed here, so mul stays 2 (2.5
-                        // truncated) and characters appear 100 units ahead.
+                        // carSpeed is set to 5 in Start and not changed here, so mul stays 2 and
+                        // characters appear 100 units ahead.
                         if (!(carSpeed >= 15f))
-                            mul = (int) addLane;
+                            mul = 2;
                         else
                             mul = 3;
-                        int v = item;
-                        if (v == 0)
+                        if (item == 0)
                         {
                             // Characters always spawn in the middle lane (x = 0) and face back
                             // toward the player.
@@ -251,61 +244,61 @@ public class UpdaterScript : MonoBehaviour
                             // object is stored inactive.
                             instance.gameObject.active = true;
                         }
-                        else if (v == 1)
+                        else if (item == 1)
                         {
-                            Transform instance0 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildLycan,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance0.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 2)
+                        else if (item == 2)
                         {
-                            Transform instance1 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildMan1,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance1.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 3)
+                        else if (item == 3)
                         {
-                            Transform instance2 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildMan2,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance2.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 4)
+                        else if (item == 4)
                         {
-                            Transform instance3 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildMan3,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance3.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 5)
+                        else if (item == 5)
                         {
-                            Transform instance4 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildBull,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance4.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 6)
+                        else if (item == 6)
                         {
-                            Transform instance5 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildRock,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance5.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
-                        else if (v == 7)
+                        else if (item == 7)
                         {
-                            Transform instance6 =
+                            Transform instance =
                                 (Transform) UnityEngine.Object.Instantiate(BuildTree,
                                     new Vector3(0, groundheight, transform.position.z + cargap * mul),
                                     Quaternion.Euler(0, 180, 0));
-                            instance6.gameObject.active = true;
+                            instance.gameObject.active = true;
                         }
 
                         // 30% chance of a coin one cargap (50 units) ahead, always in a lane other
@@ -313,14 +306,13 @@ public class UpdaterScript : MonoBehaviour
                         // the left (-3.5).
                         if (UnityEngine.Random.Range(0, 100) < 30)
                         {
-                            int v0 = xposcount;
-                            if (v0 == 0)
+                            if (xposcount == 0)
                                 coinpos = 3.5f;
-                            else if (v0 == 1)
+                            else if (xposcount == 1)
                                 coinpos = -3.5f;
-                            else if (v0 == 2)
+                            else if (xposcount == 2)
                                 coinpos = -3.5f;
-                            Transform instance = (Transform) UnityEngine.Object.Instantiate(BuildCoin,
+                            UnityEngine.Object.Instantiate(BuildCoin,
                                 new Vector3(coinpos, 0, transform.position.z + cargap * 1), Quaternion.identity);
                         }
                     }

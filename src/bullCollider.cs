@@ -52,18 +52,17 @@ public class bullCollider : MonoBehaviour
         {
             i = 2;
         }
-        int textureChoice = i;
-        if (textureChoice == 0)
+        if (i == 0)
         {
             // myrenderer must be assigned in the Inspector; material creates a per-instance copy,
             // so each bull keeps its own texture.
             myrenderer.material.mainTexture = mytex1;
         }
-        else if (textureChoice == 1)
+        else if (i == 1)
         {
             myrenderer.material.mainTexture = mytex2;
         }
-        else if (textureChoice == 2)
+        else if (i == 2)
         {
             myrenderer.material.mainTexture = mytex3;
         }

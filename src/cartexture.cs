@@ -21,16 +21,15 @@ public class cartexture : MonoBehaviour
         else
             i = rand <= 50 ? 1 : (rand <= 75 ? 2 : 3);
 
-        int v = i;
         // Accessing .material creates a per-renderer material instance, so each object keeps its
         // own texture.
-        if (v == 0)
+        if (i == 0)
             ((Renderer) GetComponent(typeof(Renderer))).material.mainTexture = mytex1;
-        else if (v == 1)
+        else if (i == 1)
             ((Renderer) GetComponent(typeof(Renderer))).material.mainTexture = mytex2;
-        else if (v == 2)
+        else if (i == 2)
             ((Renderer) GetComponent(typeof(Renderer))).material.mainTexture = mytex3;
-        else if (v == 3)
+        else if (i == 3)
             ((Renderer) GetComponent(typeof(Renderer))).material.mainTexture = mytex4;
     }
 

@@ -42,20 +42,19 @@ public class housetexture : MonoBehaviour
         {
             i = 3;
         }
-        int textureChoice = i;
-        if (textureChoice == 0)
+        if (i == 0)
         {
             ((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = mytex1;
         }
-        else if (textureChoice == 1)
+        else if (i == 1)
         {
             ((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = mytex2;
         }
-        else if (textureChoice == 2)
+        else if (i == 2)
         {
             ((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = mytex3;
         }
-        else if (textureChoice == 3)
+        else if (i == 3)
         {
             ((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = mytex4;
         }

@@ -30,8 +30,8 @@ public class ReplayButton : MonoBehaviour
         UpdaterScript.carSpeed = 5;
         UpdaterScript.score = 0;
         UpdaterScript.coincount = 0;
-        thisscore.text = RuntimeServices.op_Addition((object)0, string.Empty);
-        thiscoin.text = RuntimeServices.op_Addition((object)0, string.Empty);
+        thisscore.text = RuntimeServices.op_Addition(0, string.Empty);
+        thiscoin.text = RuntimeServices.op_Addition(0, string.Empty);
         Clearing = true;
         PONMenu.first = true;
         PONMenu.playing = true;

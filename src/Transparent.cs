@@ -11,9 +11,8 @@ public class Transparent : MonoBehaviour
 	public virtual void Update()
 	{
 		// Reapplied every frame, so any other script changing alpha is overridden to 0.5.
-		float a = 0.5f;
 		Color color = ((Renderer)gameObject.GetComponent(typeof(Renderer))).material.color;
-		color.a = a;
+		color.a = 0.5f;
 		((Renderer)gameObject.GetComponent(typeof(Renderer))).material.color = color;
 	}
 

@@ -96,7 +96,7 @@ public class bullCollider : MonoBehaviour
                 // Knocks Outer 3 units along x and 8 along z from the bull's current position over
                 // 0.3 seconds.
                 StartCoroutine_Auto(MoveObject(Outer.transform, transform.position, new Vector3(transform.position.x + 3, transform.position.y, transform.position.z + 8), 0.3f));
-                ((AudioSource)GetComponent(typeof(AudioSource))).volume = (float)1;
+                ((AudioSource)GetComponent(typeof(AudioSource))).volume = 1;
                 ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(BullDeath);
             }
             else if (!((Animation)Rooster.GetComponent(typeof(Animation))).IsPlaying("attack"))
@@ -111,7 +111,7 @@ public class bullCollider : MonoBehaviour
                 ((Animation)Rooster.GetComponent(typeof(Animation))).Play("death");
                 ((Animation)GetComponent(typeof(Animation))).CrossFade("Fight Idle");
                 ((Animation)GetComponent(typeof(Animation))).PlayQueued("Fight Idle");
-                ((AudioSource)GetComponent(typeof(AudioSource))).volume = (float)1;
+                ((AudioSource)GetComponent(typeof(AudioSource))).volume = 1;
                 ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(RoosterDeath);
                 ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(BullAttack);
             }

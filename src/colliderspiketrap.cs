@@ -26,14 +26,14 @@ public class colliderspiketrap : MonoBehaviour
         if (other.gameObject.name == "Spin" && PONMenu.playing)
         {
             ((Animation)trap.GetComponent(typeof(Animation))).Play("Up Down");
-            ((AudioSource)GetComponent(typeof(AudioSource))).volume = (float)1;
+            ((AudioSource)GetComponent(typeof(AudioSource))).volume = 1;
             ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(hitSound);
             ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(crySound);
             GestureDetection.jumping = false;
             PONMenu.playing = false;
             PONMenu.first = false;
             // iRadar is optional; the death crossfade is skipped when it is unassigned.
-            if ((iRadar != (UnityEngine.Object)null))
+            if (iRadar != null)
             {
                 ((Animation)iRadar.GetComponent(typeof(Animation))).CrossFade("death", 0.2f);
             }

@@ -12,7 +12,7 @@ public class collision : MonoBehaviour
 
     public virtual void goRun()
     {
-        ((Animation) ((Component) transform).GetComponent(typeof(Animation))).Play("Run");
+        ((Animation) transform.GetComponent(typeof(Animation))).Play("Run");
     }
 
     /// <summary>

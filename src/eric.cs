@@ -14,7 +14,7 @@ public class eric : MonoBehaviour
         float i = 0;
         // i goes from 0 to 1 over time seconds; it can overshoot 1 on the last frame, so Lerp
         // clamps at endPos. A time of 0 makes the rate infinite and finishes in one frame.
-        float rate = (float) 1 / time;
+        float rate = 1f / time;
         while (i < 1)
         {
             i += Time.deltaTime * rate;
@@ -27,7 +27,7 @@ public class eric : MonoBehaviour
     {
         // Interpolate over the time.
         float i = 0;
-        float rate = (float) 1 / time;
+        float rate = 1f / time;
         while (i < 1)
         {
             i += Time.deltaTime * rate;

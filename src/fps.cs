@@ -33,7 +33,7 @@ public class fps : MonoBehaviour
         if (m_timeCounter >= m_refreshTime)
         {
             // Averages frames over the window: 30 frames in 0.5 seconds shows 60.
-            m_lastFramerate = UnityBuiltins.parseFloat(((float)m_frameCounter) / m_timeCounter);
+            m_lastFramerate = UnityBuiltins.parseFloat(m_frameCounter / m_timeCounter);
             m_frameCounter = 0;
             m_timeCounter = 0;
         }

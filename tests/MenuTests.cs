@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 12 to 22: pause, home, replay, the menu and the other levels, and the looks.</summary>
+/// <summary>Pause, home, replay, the menu and the other levels, and the looks.</summary>
 public class MenuTests
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 11: the run itself.</summary>
+/// <summary>The run itself: moving, spawning, steering, coins, hits and kills, and what is passed.</summary>
 public class RunTests
 {
 	[Fact]

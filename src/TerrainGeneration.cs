@@ -19,10 +19,10 @@ public class TerrainGeneration : MonoBehaviour {
 		// The new piece sits one TerrainLength ahead, less TerrainOffset so pieces overlap; at z 0
 		// it goes to z 993.
 		if (OtherObj.name == "Spin" && PONMenu.playing == true){
-			Transform instantiatedtron;
-			instantiatedtron=(Transform)Instantiate(terrain1, new Vector3(-250, 0,transform.position.z+TerrainLength-TerrainOffset), Quaternion.Euler(0,0,0));
+			Transform newTerrain;
+			newTerrain=(Transform)Instantiate(terrain1, new Vector3(-250, 0,transform.position.z+TerrainLength-TerrainOffset), Quaternion.Euler(0,0,0));
 			// Activated so that a disabled template still spawns visible terrain.
-			instantiatedtron.gameObject.active=true;
+			newTerrain.gameObject.active=true;
 		}
 		
 	}
